@@ -31,6 +31,11 @@ namespace CalroRia.Common
 				SerialPort.DtrEnable = true;
 				SerialPort.PinChanged += MySerialPinChangedEventHandler;
 				SerialPort.Handshake = Handshake.None;
+				// The event starts from the line's state at opening; PinChanged follows its changes.
+				if (IsCTS)
+				{
+					CTS_Event.Set();
+				}
 			}
 			catch (Exception e)
 			{
@@ -46,8 +51,6 @@ namespace CalroRia.Common
 			bool success = false;
 			if (SerialPort.IsOpen)
 			{
-				// CTS_Event is set only by a CTS change, so a line already high before opening
-				// reads as not ready until it changes.
 				success = CTS_Event.WaitOne(_ctsTimeoutMillis);
 			}
 			else
