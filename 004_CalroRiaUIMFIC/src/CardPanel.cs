@@ -45,15 +45,15 @@ namespace CalroRia.UI.MFIC
             {
                 default:
                     return;
-                case PortState.PortState_NotOpen:
+                case PortState.Closed:
                     // The status event can be raised off the UI thread, so the label is set
                     // through UIThread.
                     this.UIThread(() => { portStateLabel.Text = "COM PORT NOT OPEN"; });
                     break;
-                case PortState.PortState_PortOpenNotConnected:
+                case PortState.Open:
                     this.UIThread(() => { portStateLabel.Text = "NOT CONNECTED"; });
                     break;
-                case PortState.PortState_PortOpenConnected:
+                case PortState.Connected:
                     this.UIThread(() => { portStateLabel.Text = "CONNECTED"; });
                     break;
             }
@@ -68,23 +68,23 @@ namespace CalroRia.UI.MFIC
         {
             // The mode change is only sent while the reader is connected; otherwise the click is
             // ignored with no message.
-            if (Program.Controller.Reader.PortState == PortState.PortState_PortOpenConnected)
+            if (Program.Controller.Reader.PortState == PortState.Connected)
             {
                 // The live view is only shown if the reader accepted the new mode.
-                if (Program.Controller.Reader.SetMode(Mode.Mifare) == true)
+                if (Program.Controller.Reader.SetMode(Mode.MIFARE) == true)
                 {
-                    Program.Controller.SelectDataViewPanel(ViewMode.Liveview, true);
+                    Program.Controller.SelectDataViewPanel(ViewMode.CARD, true);
                 }
             }
         }
 
         private void icodeButton_Click(object sender, EventArgs e)
         {
-            if (Program.Controller.Reader.PortState == PortState.PortState_PortOpenConnected)
+            if (Program.Controller.Reader.PortState == PortState.Connected)
             {
-                if (Program.Controller.Reader.SetMode(Mode.ICode) == true)
+                if (Program.Controller.Reader.SetMode(Mode.ICODE) == true)
                 {
-                    Program.Controller.SelectDataViewPanel(ViewMode.Liveview, true);
+                    Program.Controller.SelectDataViewPanel(ViewMode.CARD, true);
                 }
             }
         }

@@ -20,9 +20,9 @@ namespace CalroRia.UI.MFIC
         private const int C_DEFAULT_COMMAND_TIMEOUT_MS = 1000;
         /// <summary>
         /// Kept as the default mode value; the shown methods never read it, only Reader.Mode is
-        /// compared against Mode.Standby.
+        /// compared against Mode.MIFARE.
         /// </summary>
-        private const Mode C_DEFAULT_MODE = Mode.Standby;
+        private const Mode C_DEFAULT_MODE = Mode.MIFARE;
 
         /// <summary>
         /// Per-user registry key that holds the port name and command timeout between runs.
@@ -115,15 +115,15 @@ namespace CalroRia.UI.MFIC
             // once.
             Reader.ContinuousPoll = true;
             this.UIThread(() => cardPanel.SetVisible(true));
-            this.UIThread(() => dataPanel.SetVisible(false, ViewMode.None));
+            this.UIThread(() => dataPanel.SetVisible(false, ViewMode.NONE));
         }
 
         public void SelectDataViewPanel(ViewMode _view, bool _resetPolling)
         {
             this.UIThread(() => windowToolStripMenuItem .Enabled    = true);
-            // RWD Keys is only enabled when the reader is in Standby; the check uses the mode at
+            // RWD Keys is only enabled when the reader is in Mifare mode; the check uses the mode at
             // the moment the view switches.
-            this.UIThread(() => rwdKeysToolStripMenuItem.Enabled    = Reader.Mode == Mode.Standby);
+            this.UIThread(() => rwdKeysToolStripMenuItem.Enabled    = Reader.Mode == Mode.MIFARE);
 
             // Menu picks pass false, so moving between data tabs keeps whatever polling state the
             // panel left.
@@ -252,17 +252,17 @@ namespace CalroRia.UI.MFIC
 
         private void cardToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            SelectDataViewPanel(ViewMode.Card, false);
+            SelectDataViewPanel(ViewMode.CARD, false);
         }
 
         private void rwdKeysToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            SelectDataViewPanel(ViewMode.RWDKeys, false);
+            SelectDataViewPanel(ViewMode.RWD_KEYS, false);
         }
 
         private void rwdParamsToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            SelectDataViewPanel(ViewMode.RWDParams, false);
+            SelectDataViewPanel(ViewMode.RWD_PARAMETERS, false);
         }
 
         private void Controller_Load(object sender, EventArgs e)
@@ -279,10 +279,10 @@ namespace CalroRia.UI.MFIC
         /// </summary>
         private void MyActiveTabEventHandler(object sender, ActiveTabEventArgs args)
         {
-            this.UIThread(() => cardToolStripMenuItem   .Checked = (args.viewMode == ViewMode.Card));
-            this.UIThread(() => rwdKeysToolStripMenuItem.Checked = (args.viewMode == ViewMode.RWDKeys));
-            this.UIThread(() => rwdParamsToolStripMenuItem.Checked = (args.viewMode == ViewMode.RWDParams));
-            this.UIThread(() => cardTypeToolStripMenuItem.Checked = (args.viewMode == ViewMode.None));
+            this.UIThread(() => cardToolStripMenuItem   .Checked = (args.viewMode == ViewMode.CARD));
+            this.UIThread(() => rwdKeysToolStripMenuItem.Checked = (args.viewMode == ViewMode.RWD_KEYS));
+            this.UIThread(() => rwdParamsToolStripMenuItem.Checked = (args.viewMode == ViewMode.RWD_PARAMETERS));
+            this.UIThread(() => cardTypeToolStripMenuItem.Checked = (args.viewMode == ViewMode.NONE));
         }
     }
 }

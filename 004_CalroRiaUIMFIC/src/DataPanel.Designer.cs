@@ -58,7 +58,7 @@ namespace CalroRia.UI.MFIC
             this.mifareTabPanel1.Name = "mifareTabPanel1";
             this.mifareTabPanel1.Parent1 = null;
             this.mifareTabPanel1.Size = new System.Drawing.Size(399, 485);
-            this.mifareTabPanel1.Tab = CalroRia.MFIC.ViewMode.Main;
+            this.mifareTabPanel1.Tab = CalroRia.MFIC.ViewMode.NONE;
             this.mifareTabPanel1.TabIndex = 9;
             // 
             // statusPanel1
@@ -75,7 +75,7 @@ namespace CalroRia.UI.MFIC
             this.icodeTabPanel1.Location = new System.Drawing.Point(0, 0);
             this.icodeTabPanel1.Name = "icodeTabPanel1";
             this.icodeTabPanel1.Size = new System.Drawing.Size(399, 485);
-            this.icodeTabPanel1.Tab = CalroRia.MFIC.ViewMode.Main;
+            this.icodeTabPanel1.Tab = CalroRia.MFIC.ViewMode.NONE;
             this.icodeTabPanel1.TabIndex = 8;
             // 
             // DataPanel

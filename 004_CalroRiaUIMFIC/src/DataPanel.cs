@@ -66,12 +66,12 @@ namespace CalroRia.UI.MFIC
             // Exactly one tab panel is shown for Mifare or Icode mode; any other mode hides both.
             switch (Program.Controller.Reader.Mode)
             {
-                case Mode.Mifare:
+                case Mode.MIFARE:
                     mifareTabPanel1.Visible = true;
                     mifareTabPanel1.Tab = _tab;
                     icodeTabPanel1.Visible = false;
                     break;
-                case Mode.Icode:
+                case Mode.ICODE:
                     mifareTabPanel1.Visible = false;
                     icodeTabPanel1.Visible = true;
                     icodeTabPanel1.Tab = _tab;
@@ -89,7 +89,7 @@ namespace CalroRia.UI.MFIC
         /// </summary>
         private void UpdatePictureBox()
         {
-            if (Program.Controller.Reader.Mode == Mode.Mifare)
+            if (Program.Controller.Reader.Mode == Mode.MIFARE)
             {
                 int index = mifareTabPanel1.MifareTabControl.SelectedIndex;
                 // Tab indexes not listed here, including -1 when no tab is selected, leave the
@@ -107,7 +107,7 @@ namespace CalroRia.UI.MFIC
                         break;
                 }
             }
-            else if (Program.Controller.Reader.Mode == Mode.Icode)
+            else if (Program.Controller.Reader.Mode == Mode.ICODE)
             {
                 int index = icodeTabPanel1.IcodeTabControl.SelectedIndex;
                 switch (index)
@@ -144,7 +144,7 @@ namespace CalroRia.UI.MFIC
             // Program.Controller.Reader.
             if (!DesignMode && (Program.Controller != null))
             {
-                UpdateCardPage(ViewMode.Main);
+                UpdateCardPage(ViewMode.NONE);
                 UpdatePictureBox();
             }
 

@@ -22,11 +22,11 @@ namespace CalroRia.UI.MFIC
         {
             // A page not matched here leaves Tab unchanged.
             if (mifareTabControl.SelectedTab == cardTabPage)
-                Tab = ViewMode.MifareCard;
+                Tab = ViewMode.CARD;
             else if (mifareTabControl.SelectedTab == rwdKeysTabPage)
-                Tab = ViewMode.RWD_Keys;
+                Tab = ViewMode.RWD_KEYS;
             else if (mifareTabControl.SelectedTab == rwdParamsTabPage)
-                Tab = ViewMode.RWD_Parameters;
+                Tab = ViewMode.RWD_PARAMETERS;
         }
 
         /* Property:     Parent1
@@ -54,17 +54,17 @@ namespace CalroRia.UI.MFIC
                 {
                     switch (tab)
                     {
-                        case ViewMode.MifareCard:
+                        case ViewMode.CARD:
                             // SelectTab re-enters SelectedIndexChanged only when the page actually
                             // changes, so setting Tab from that handler does not loop.
                             mifareTabControl.SelectTab(cardTabPage);
                             parent.FireActiveTabEvent(tab);
                             break;
-                        case ViewMode.RWD_Keys:
+                        case ViewMode.RWD_KEYS:
                             mifareTabControl.SelectTab(rwdKeysTabPage);
                             parent.FireActiveTabEvent(tab);
                             break;
-                        case ViewMode.RWD_Parameters:
+                        case ViewMode.RWD_PARAMETERS:
                             mifareTabControl.SelectTab(rwdParamsTabPage);
                             parent.FireActiveTabEvent(tab);
                             break;

@@ -80,11 +80,11 @@ namespace CalroRia.UI.MFIC
                     // they were.
                     switch (Program.Controller.Reader.Mode)
                     {
-                        case Mode.MifareClassic:
+                        case Mode.MIFARE:
                             cardTypeGroupBoxPlus.Visible = true;
                             statusGroupBox.BackgroundImage = Properties.Resources.StatusBg2;
                             break;
-                        case Mode.MifareUltralight:
+                        case Mode.ICODE:
                             cardTypeGroupBoxPlus.Visible = false;
                             statusGroupBox.BackgroundImage = Properties.Resources.StatusBg;
                             break;

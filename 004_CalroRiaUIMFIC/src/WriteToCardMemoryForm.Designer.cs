@@ -34,7 +34,7 @@ namespace CalroRia.UI.MFIC
             // 
             // writeToMemoryPanel
             // 
-            this.writeToMemoryPanel.Address = ((ushort)(0));
+            this.writeToMemoryPanel.Address = ((byte)(0));
             this.writeToMemoryPanel.Count = 4;
             this.writeToMemoryPanel.Data = null;
             this.writeToMemoryPanel.DescriptionSubItem = 1;

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-namespace CalroRia.UI.MFIC
+namespace CalroRia.UI
 {
 	public static class ControlExtensions
 	{
