@@ -13,16 +13,15 @@ namespace CalroRia.Tests
     /// <summary>
     /// The ICODE/Mifare program as Program joins it: a real Controller, shown, on the stand-in.
     /// </summary>
-    public sealed class MficProgram : IDisposable
+    public sealed class MficProgram : ShownProgram
     {
         public const string C_USER_SUBKEY = @"Software\IB Technology\CalroRia\MFIC";
 
         public MficProgram(string _portName)
+            : base(C_USER_SUBKEY, _portName)
         {
-            Registry.CurrentUser.CreateSubKey(C_USER_SUBKEY).SetValue("PortName", _portName);
-            Registry.CurrentUser.CreateSubKey(C_USER_SUBKEY).SetValue("CommandTimeoutMillis", 1000);
             Program.Controller = Controller = new Controller();
-            Controller.Show();
+            Show(Controller, Controller.Reader);
         }
 
         public Controller Controller { get; private set; }
@@ -30,24 +29,6 @@ namespace CalroRia.Tests
         public MFICReader Reader
         {
             get { return Controller.Reader; }
-        }
-
-        public T Get<T>(string _path)
-        {
-            return Ui.Get<T>(Controller, _path);
-        }
-
-        public void Click(string _path)
-        {
-            int dot = _path.LastIndexOf('.');
-            Ui.Click(dot < 0 ? Controller : Get<object>(_path.Substring(0, dot)), _path.Substring(dot + 1));
-        }
-
-        /// <summary>Waits for the reader to connect, then clicks the card type's button.</summary>
-        public void OpenDataView(string _button)
-        {
-            Ui.AssertEventually(() => Reader.PortState == PortState.Connected, "connected");
-            Click("cardPanel." + _button);
         }
 
         /// <summary>Reads the card through the panel's Read Card dialog with its default range.</summary>
@@ -61,10 +42,9 @@ namespace CalroRia.Tests
             Click(_panel + ".readCardButton");
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
-            Controller.Close();
-            Controller.Dispose();
+            base.Dispose();
             Program.Controller = null;
         }
     }
@@ -135,14 +115,7 @@ namespace CalroRia.Tests
         {
             using (MficProgram program = new MficProgram(standIn.PortName))
             {
-                string shown = null;
-                Ui.WhenShown("HelpAboutForm", f =>
-                {
-                    shown = Ui.Get<Label>(f, "idLabel").Text;
-                    Ui.Press(f, "OK");
-                });
-                program.Click("aboutToolStripMenuItem");
-                Assert.Equal("CalroRia MFIC reader stand-in", shown);
+                Assert.Equal("CalroRia MFIC reader stand-in", Ui.Answer(() => program.Click("aboutToolStripMenuItem"), "HelpAboutForm", f => Ui.Get<Label>(f, "idLabel").Text));
             }
         }
 
@@ -151,14 +124,7 @@ namespace CalroRia.Tests
         {
             using (MficProgram program = new MficProgram(standIn.PortName))
             {
-                string title = null;
-                Ui.WhenShown("MessageBoxForm", f =>
-                {
-                    title = f.Text;
-                    Ui.Press(f, "OK");
-                });
-                program.Click("manualToolStripMenuItem");
-                Assert.Equal("Exception", title);
+                Assert.Equal("Exception", Ui.Answer(() => program.Click("manualToolStripMenuItem"), "MessageBoxForm", f => f.Text));
             }
         }
 
@@ -316,14 +282,7 @@ namespace CalroRia.Tests
                 program.Click(panel + ".keyNumNextButton");
                 program.Click(panel + ".keyNumNextButton");
                 Ui.Type(program.Get<TextBox>(panel + ".hexTextBox"), "112233445566", 0);
-                string question = null;
-                Ui.WhenShown("MessageBoxForm", f =>
-                {
-                    question = Ui.Get<string>(f, "msgbox_text");
-                    Ui.Press(f, "OK");
-                });
-                program.Click(panel + ".writeButton");
-                Assert.Equal("Write data 11 22 33 44 55 66  to RWD Key number 2?", question);
+                Assert.Equal("Write data 11 22 33 44 55 66  to RWD Key number 2?", Ui.Answer(() => program.Click(panel + ".writeButton"), "MessageBoxForm", f => Ui.Get<string>(f, "msgbox_text")));
                 Assert.Single(program.Reader.CmdCardBlockRead(4, false, 2));
                 program.Reader.CmdKeyStore(2, new byte[] { 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF });
             }

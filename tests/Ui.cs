@@ -2,10 +2,58 @@ using System;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Microsoft.Win32;
 using Xunit;
 
 namespace CalroRia.Tests
 {
+    /// <summary>
+    /// A program's main form, shown on a saved port with the default command timeout, as the
+    /// program starts it; closing it stops the reader.
+    /// </summary>
+    public abstract class ShownProgram : IDisposable
+    {
+        private Form form;
+        private CalroRia.Common.Reader reader;
+
+        protected ShownProgram(string _userSubKey, string _portName)
+        {
+            Registry.CurrentUser.CreateSubKey(_userSubKey).SetValue("PortName", _portName);
+            Registry.CurrentUser.CreateSubKey(_userSubKey).SetValue("CommandTimeoutMillis", 1000);
+        }
+
+        protected void Show(Form _form, CalroRia.Common.Reader _reader)
+        {
+            form = _form;
+            reader = _reader;
+            form.Show();
+        }
+
+        /// <summary>Waits for the reader to connect, then clicks the card panel's type button.</summary>
+        public void OpenDataView(string _button)
+        {
+            Ui.AssertEventually(() => reader.PortState == CalroRia.Common.PortState.Connected, "connected");
+            Click("cardPanel." + _button);
+        }
+
+        public T Get<T>(string _path)
+        {
+            return Ui.Get<T>(form, _path);
+        }
+
+        public void Click(string _path)
+        {
+            int dot = _path.LastIndexOf('.');
+            Ui.Click(dot < 0 ? form : Get<object>(_path.Substring(0, dot)), _path.Substring(dot + 1));
+        }
+
+        public virtual void Dispose()
+        {
+            form.Close();
+            form.Dispose();
+        }
+    }
+
     /// <summary>
     /// Drives the programs' own controls as a user would: clicks, typed keys and answers to the
     /// modal dialogs they open.
@@ -79,6 +127,22 @@ namespace CalroRia.Tests
                 }
             };
             timer.Start();
+        }
+
+        /// <summary>
+        /// Opens a dialog with the click, reads what it shows and presses the button; returns what
+        /// was read, or null when no such dialog showed.
+        /// </summary>
+        public static string Answer(Action _click, string _typeName, Func<Form, string> _read, string _button = "OK")
+        {
+            string read = null;
+            WhenShown(_typeName, f =>
+            {
+                read = _read(f);
+                Press(f, _button);
+            });
+            _click();
+            return read;
         }
 
         public static void AssertEventually(Func<bool> _condition, string _what)

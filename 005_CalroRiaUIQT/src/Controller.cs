@@ -14,7 +14,7 @@ namespace CalroRia.UI.QT
 
     const int C_DEFAULT_COMMAND_TIMEOUT_MS = 1000;
 
-    const Mode C_DEFAULT_MODE = Mode.CardType;
+    const Mode C_DEFAULT_MODE = Mode.NONE;
 
     const string C_USER_SUBKEY = "Software\\JaldaVio\\CalroRia";
 
@@ -239,7 +239,7 @@ namespace CalroRia.UI.QT
     {
 
       // Data view is refused until the reader reports a known mode.
-      if (Reader.Mode != Mode.Unknown) SelectDataViewPanel(Reader.Mode);
+      if (Reader.Mode != Mode.NONE) SelectDataViewPanel(Reader.Mode);
 
     }
 
