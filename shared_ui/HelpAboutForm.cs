@@ -15,7 +15,7 @@ namespace CalroRia.UI
 		public HelpAboutForm()
 		{
 			InitializeComponent();
-			productLabel.Text = Application.ProductName + " " + Application.ProductVersion;
+			productLabel.Text = Application.ProductName;
 		}
 
 		/// <summary>

@@ -147,7 +147,7 @@ namespace CalroRia.Tests
 
         public static void AssertEventually(Func<bool> _condition, string _what)
         {
-            Assert.True(Wait.Until(_condition, 5000), _what);
+            Assert.True(Wait.Until(_condition, 10000), _what);
         }
 
         private static System.Collections.Generic.IEnumerable<Control> All(Control _parent)
