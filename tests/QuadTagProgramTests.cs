@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using CalroRia.Common;
 using CalroRia.QT;
 using CalroRia.UI.QT;
 using Microsoft.Win32;
