@@ -186,5 +186,18 @@ namespace CalroRia.Tests
                 Assert.Equal(0, ack);
             }
         }
+
+        [Fact]
+        public void ReaderThatHangsUpMidReplyGivesAnEmptyReply()
+        {
+            using (HungUpPort port = new HungUpPort())
+            using (MFICReader reader = new MFICReader(port.PortName, 20))
+            {
+                System.Threading.Tasks.Task<string> message = System.Threading.Tasks.Task.Run(() => reader.CmdMessage());
+                Assert.True(message.Wait(10000), "reply ended");
+                Assert.Equal("", message.Result);
+                Assert.Equal(PortState.Open, reader.PortState);
+            }
+        }
     }
 }

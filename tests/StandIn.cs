@@ -68,6 +68,15 @@ namespace CalroRia.Tests
         }
     }
 
+    /// <summary>A pseudo-terminal whose reader reads one command and then hangs up, as if unplugged.</summary>
+    public class HungUpPort : StandIn
+    {
+        public HungUpPort()
+            : base(Path.Combine(Path.GetTempPath(), "calroria-hung-up"), "-c \"import os, sys, time; m, s = os.openpty(); os.symlink(os.ttyname(s), sys.argv[1]); os.read(m, 64); os.close(m); time.sleep(600)\"")
+        {
+        }
+    }
+
     public static class Wait
     {
         /// <summary>Waits for the condition, pumping the UI thread's messages meanwhile.</summary>

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.IO.Ports;
 using System.Threading;
 
@@ -68,10 +69,19 @@ namespace CalroRia.Common
 			{
 				if (_data != null && _data.Length > 0)
 				{
-					// Stale input is dropped so the next read starts with this command's reply.
-					SerialPort.DiscardInBuffer();
-					SerialPort.Write(_data, 0, _data.Length);
-					Log.Information(String.Join(string.Empty, Array.ConvertAll(_data, b => b.ToString("X2"))));
+					try
+					{
+						// Stale input is dropped so the next read starts with this command's reply.
+						SerialPort.DiscardInBuffer();
+						SerialPort.Write(_data, 0, _data.Length);
+						Log.Information(String.Join(string.Empty, Array.ConvertAll(_data, b => b.ToString("X2"))));
+					}
+					catch (IOException e)
+					{
+						// A reader that is gone (unplugged, its line hung up) fails the write; the
+						// reply then comes back empty.
+						Log.Warning(e.Message);
+					}
 				}
 				else
 				{
@@ -100,6 +110,11 @@ namespace CalroRia.Common
 						// The first byte waits up to the command timeout; after that a 50 ms gap
 						// ends the reply.
 						int bytesRead = SerialPort.Read(response, replyLength, 1);
+						// No byte without a timeout means the line has hung up, so the reply ends.
+						if (bytesRead == 0)
+						{
+							break;
+						}
 						replyLength += bytesRead;
 						if (replyLength == 1)
 						{
@@ -108,6 +123,11 @@ namespace CalroRia.Common
 					}
 					catch (TimeoutException)
 					{
+						break;
+					}
+					catch (IOException e)
+					{
+						Log.Warning(e.Message);
 						break;
 					}
 				}
@@ -136,6 +156,7 @@ namespace CalroRia.Common
 				SerialPort.Close();
 			}
 			SerialPort.Dispose();			
+			CTS_Event.Dispose();
 			GC.SuppressFinalize(this);
 		}
 
