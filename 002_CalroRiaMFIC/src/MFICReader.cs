@@ -40,15 +40,17 @@ namespace CalroRia.MFIC
             get
             {
                 string s = "";
+                // The poll thread may replace or clear the field at any time, so one copy is read.
+                byte[] uid = lastIcodeUid;
 
                 // Only an 8-byte iCode UID is formatted; a null or other-length value gives "".
                 // For example, 8 bytes give "E0 04 01 00 12 34 56 78".
-                if((lastIcodeUid != null) && (lastIcodeUid.Length == 8))
+                if((uid != null) && (uid.Length == 8))
                 {
-                    for(int i = 0; i < lastIcodeUid.Length; i++)
+                    for(int i = 0; i < uid.Length; i++)
                     {
-                        if(i == (lastIcodeUid.Length - 1)) s += lastIcodeUid[i].ToString("X2");
-                        else s += lastIcodeUid[i].ToString("X2") + " ";
+                        if(i == (uid.Length - 1)) s += uid[i].ToString("X2");
+                        else s += uid[i].ToString("X2") + " ";
                     }
                 }
 
@@ -61,14 +63,15 @@ namespace CalroRia.MFIC
             get
             {
                 string s = "";
+                byte[] uid = lastMifareUid;
 
                 // Only a 7-byte MiFare UID is formatted; anything else gives "".
-                if ((lastMifareUid != null) && (lastMifareUid.Length == 7))
+                if ((uid != null) && (uid.Length == 7))
                 {
-                    for (int i = 0; i < lastMifareUid.Length; i++)
+                    for (int i = 0; i < uid.Length; i++)
                     {
-                        if (i == (lastMifareUid.Length - 1)) s += lastMifareUid[i].ToString("X2");
-                        else s += lastMifareUid[i].ToString("X2") + " ";
+                        if (i == (uid.Length - 1)) s += uid[i].ToString("X2");
+                        else s += uid[i].ToString("X2") + " ";
                     }
                 }
 
@@ -261,10 +264,12 @@ namespace CalroRia.MFIC
         public byte[] CmdLabelBlockRead(byte _blockAddr)
         {
             byte[] response = new byte[] { };
+            // One copy of the UID is used, since the poll thread may clear the field meanwhile.
+            byte[] uid = lastIcodeUid;
 
             // Label commands address the tag by the UID from the last poll; with no iCode UID seen
             // they return empty without logging.
-            if(lastIcodeUid != null)
+            if(uid != null)
             {
                 // Label blocks are limited to addresses 0 to 27.
                 if ((Mode == Mode.ICODE) && ((_blockAddr >= 0) && (_blockAddr <= 27)))
@@ -272,7 +277,7 @@ namespace CalroRia.MFIC
                     byte[] frame = new byte[10];
                     frame[0] = C_CMD_BLOCK_READ;
                     frame[1] = _blockAddr;
-                    Array.Copy(lastIcodeUid, 0, frame, 2, lastIcodeUid.Length);
+                    Array.Copy(uid, 0, frame, 2, uid.Length);
 
                     response = base.CmdGeneric(frame);
                 }
@@ -288,8 +293,9 @@ namespace CalroRia.MFIC
         public byte[] CmdLabelBlockWrite(byte _blockAddr, byte[] _data)
         {
             byte[] response = new byte[] { };
+            byte[] uid = lastIcodeUid;
 
-            if (lastIcodeUid != null)
+            if (uid != null)
             {
                 if ((Mode == Mode.ICODE) && ((_blockAddr >= 0) && (_blockAddr <= 27)))
                 {
@@ -298,7 +304,7 @@ namespace CalroRia.MFIC
                     byte[] frame = new byte[14];
                     frame[0] = C_CMD_BLOCK_WRITE;
                     frame[1] = _blockAddr;
-                    Array.Copy(lastIcodeUid, 0, frame, 2, lastIcodeUid.Length);
+                    Array.Copy(uid, 0, frame, 2, uid.Length);
                     Array.Copy(_data, 0, frame, 10, _data.Length);
 
                     response = base.CmdGeneric(frame);
