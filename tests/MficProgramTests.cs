@@ -298,6 +298,7 @@ namespace CalroRia.Tests
                 string panel = "dataPanel.mifareTabPanel1.calroRia_MemoryPanel1";
                 program.Get<ListView>(panel + ".calroRia_ListView").Items[3].Selected = true;
                 bool modified = true;
+                bool edited = false;
                 Ui.WhenShown("WriteToCalroRia_MemoryForm", f =>
                 {
                     WriteToMemoryPanel write = ((WriteToCalroRia_MemoryForm)f).Panel;
@@ -305,10 +306,13 @@ namespace CalroRia.Tests
                     Ui.Type(Ui.Get<TextBox>(write, "hexTextBox"), "01", 0);
                     Ui.Press(f, "Write");
                     modified = write.Modified;
+                    Ui.Type(Ui.Get<TextBox>(write, "asciiTextBox"), "A", 0);
+                    edited = write.Modified;
                     Ui.Press(f, "Close");
                 });
                 program.Click(panel + ".writeToCalroRia_Button");
                 Assert.False(modified);
+                Assert.True(edited);
                 Assert.Equal(9, program.Reader.CmdUIDRead().Length);
                 program.Reader.CmdProgram(3, 0);
             }
@@ -339,12 +343,16 @@ namespace CalroRia.Tests
                 Assert.Equal("3E", Ui.Get<TextBox>(mifare, "startAddrHexTextBox").Text);
                 Ui.Type(Ui.Get<TextBox>(mifare, "keyNumTextBox"), "45", 0);
                 Assert.Equal("31", Ui.Get<TextBox>(mifare, "keyNumTextBox").Text);
+                Ui.Type(Ui.Get<TextBox>(mifare, "startAddrDecTextBox"), "12", 0);
+                Assert.Equal("0C", Ui.Get<TextBox>(mifare, "startAddrHexTextBox").Text);
 
                 icode.Show();
                 Ui.Click(icode, "endAddrPrevButton");
                 Ui.Type(Ui.Get<TextBox>(icode, "startAddrHexTextBox"), "3", 0);
                 Assert.Equal("1B", Ui.Get<TextBox>(icode, "startAddrHexTextBox").Text);
                 Assert.Equal("27", Ui.Get<TextBox>(icode, "endAddrDecTextBox").Text);
+                Ui.Type(Ui.Get<TextBox>(icode, "endAddrDecTextBox"), "12", 0);
+                Assert.Equal("0C", Ui.Get<TextBox>(icode, "endAddrHexTextBox").Text);
             }
         }
 

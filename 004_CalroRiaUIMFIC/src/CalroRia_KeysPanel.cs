@@ -38,7 +38,11 @@ namespace CalroRia.UI.MFIC
 
         private void refreshView()
         {
+            int keyCursor = keyNumTextBox.SelectionStart;
+            int keySelLength = keyNumTextBox.SelectionLength;
             keyNumTextBox.Text = keyNumber.ToString();
+            keyNumTextBox.SelectionStart = keyCursor;
+            keyNumTextBox.SelectionLength = keySelLength;
             
             if (updateDataFields)
             {
@@ -294,10 +298,10 @@ namespace CalroRia.UI.MFIC
                 asciiTextBox.SelectionStart = (asciiTextBox.SelectionStart > 0) ? asciiTextBox.SelectionStart - 1 : 0;
                 refreshView();
             }
-            else
+            else if (!char.IsControl(e.KeyChar))
             {
                 int cursor = asciiTextBox.SelectionStart;
-                if ((cursor % 1) == 1) cursor += 1;
+                if ((cursor % 2) == 1) cursor += 1;
 
                 // Each byte takes two columns, and (cursor + 1) / 2 rounds column 1 to byte 1 and
                 // column 2 to byte 1. The index is clamped to the last byte.
@@ -309,7 +313,7 @@ namespace CalroRia.UI.MFIC
                     this.updateDataFields = true;
                 }
 
-                // Any key other than Backspace, including control characters, is stored as the
+                // Any key other than Backspace and the control characters is stored as the
                 // character's code cast to a byte.
                 Data[index] = (byte)e.KeyChar;
 

@@ -60,6 +60,7 @@ namespace CalroRia.UI.MFIC
                 // Count 1 means each reader memory page is edited as a single byte.
                 WriteToCalroRia_MemoryForm form = new WriteToCalroRia_MemoryForm(1, calroRia_ListView, 1, Program.Controller.Reader);
                 form.ShowDialog();
+                form.Dispose();
             }
         }
 

@@ -43,18 +43,20 @@ namespace CalroRia.UI.MFIC
             { 
                 // The cast assumes the stored value is a DWORD; a value of another registry type
                 // makes the cast throw.
-                return (int) Registry.CurrentUser
-                                     .CreateSubKey(C_USER_SUBKEY)
-                                     .GetValue("CommandTimeoutMillis", C_DEFAULT_COMMAND_TIMEOUT_MS); 
+                using (RegistryKey key = Registry.CurrentUser.CreateSubKey(C_USER_SUBKEY))
+                {
+                    return (int) key.GetValue("CommandTimeoutMillis", C_DEFAULT_COMMAND_TIMEOUT_MS); 
+                }
             }
 
             // Writes an int, which the registry stores as a DWORD, matching the cast in the
             // getter.
             private set 
             { 
-                Registry.CurrentUser
-                        .CreateSubKey(C_USER_SUBKEY)
-                        .SetValue("CommandTimeoutMillis", value);
+                using (RegistryKey key = Registry.CurrentUser.CreateSubKey(C_USER_SUBKEY))
+                {
+                    key.SetValue("CommandTimeoutMillis", value);
+                }
             }
         }
         public string PortName
@@ -62,9 +64,10 @@ namespace CalroRia.UI.MFIC
             get 
             { 
                 // Falls back to "COM1" when no port has been saved yet.
-                return (string)Registry.CurrentUser
-                                       .CreateSubKey(C_USER_SUBKEY)
-                                       .GetValue("PortName", "COM1"); 
+                using (RegistryKey key = Registry.CurrentUser.CreateSubKey(C_USER_SUBKEY))
+                {
+                    return (string) key.GetValue("PortName", "COM1"); 
+                }
             }
 
             private set
@@ -72,9 +75,10 @@ namespace CalroRia.UI.MFIC
                 // An empty or null name is dropped, so the last good port stays in the registry.
                 if (! string.IsNullOrEmpty(value))
                 {
-                    Registry.CurrentUser
-                            .CreateSubKey(C_USER_SUBKEY)
-                            .SetValue("PortName", value);
+                    using (RegistryKey key = Registry.CurrentUser.CreateSubKey(C_USER_SUBKEY))
+                    {
+                        key.SetValue("PortName", value);
+                    }
                 }
             }
         }
@@ -178,6 +182,7 @@ namespace CalroRia.UI.MFIC
                 PortName = f.PortName;
                 Reader.PortName = PortName;
             }
+            f.Dispose();
         }
 
         /// <summary>
@@ -208,6 +213,7 @@ namespace CalroRia.UI.MFIC
             // reader each time it opens.
             HelpAboutForm f = new HelpAboutForm() { ID_Text = Reader.CmdMessage() };
             f.ShowDialog();
+            f.Dispose();
         }
         #endregion
 

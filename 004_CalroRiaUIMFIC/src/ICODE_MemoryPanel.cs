@@ -76,6 +76,7 @@ namespace CalroRia.UI.MFIC
             // Falls back to row 0 while the list has no handle or nothing is selected.
             WriteToCardMemoryForm dlg = new WriteToCardMemoryForm(4, cardListView, selectedIndex, 3, Program.Controller.Reader);
             dlg.ShowDialog();
+            dlg.Dispose();
         }
         #endregion
 
@@ -99,6 +100,7 @@ namespace CalroRia.UI.MFIC
         {
             readCardMemory = new ReadCardMemory(this);
             readCardMemory.ShowDialog();
+            readCardMemory.Dispose();
         }
 
         /// <summary>
@@ -113,6 +115,7 @@ namespace CalroRia.UI.MFIC
             T.Start();
             progress.ShowDialog();
             T.Join();
+            progress.Dispose();
         }
 
         private void writeToCardButton_Click(object sender, EventArgs e)
@@ -160,7 +163,7 @@ namespace CalroRia.UI.MFIC
                 // An out-of-range or inverted start falls back to 0 and a bad end to C_LAST_BLOCK.
                 // For example, start 30 and end 5 give a range of 0..5.
                 startAddress = (_startAddress >= 0 && _startAddress <= _endAddress && _startAddress <= C_LAST_BLOCK) ? _startAddress : (byte)0;
-                endAddress = (_endAddress >= 0 && _endAddress >= _startAddress && _endAddress <= C_LAST_BLOCK) ? _endAddress : C_LAST_BLOCK;
+                endAddress = (_endAddress >= 0 && _endAddress >= startAddress && _endAddress <= C_LAST_BLOCK) ? _endAddress : C_LAST_BLOCK;
             }
             #endregion
 
@@ -225,13 +228,14 @@ namespace CalroRia.UI.MFIC
                         }
                     }
 
-                    // WorkerDone is reached only when the loop finishes; after an exception it is
-                    // only logged and the progress dialog is not closed from here.
+                    // After an exception the dialog is closed below and the error is shown.
                     parent.WorkerDone();
                 }
                 catch (Exception e)
                 {
                     Log.Error(e.ToString());
+                    parent.WorkerDone();
+                    parent.UIThread(() => MessageBox.Show(parent, e.Message, "Exception", MessageBoxButtons.OK, MessageBoxIcon.Error));
                 }
             }
             #endregion

@@ -62,6 +62,7 @@ namespace CalroRia.UI.MFIC
             // The read thread closes the dialog through WorkerDone and then returns, so this join
             // waits only for the thread to finish after the dialog is gone.
             t.Join();
+            progress.Dispose();
         }
 
         public byte[] readCard(byte _blockAddress, bool _keyType, byte _keyCodeNumber)
@@ -251,6 +252,7 @@ namespace CalroRia.UI.MFIC
 
             writeCardMemory = new WriteMifareCardMemory(this, block);
             writeCardMemory.ShowDialog();
+            writeCardMemory.Dispose();
         }
 
         #endregion
@@ -274,15 +276,15 @@ namespace CalroRia.UI.MFIC
                 parent = _parent;
                 progress = _progress;
 
-                // The range is forced into 0..63. Because startAddress and endAddress are
-                // validated against each other independently, a reversed range such as 10..5
-                // becomes a read of 0..63.
+                // The range is forced into 0..63. An out-of-range or inverted start falls back to
+                // 0 and end is checked against that start, so a reversed range such as 10..5
+                // becomes a read of 0..5.
                 startAddress = (_startAddress >= 0) &&
                                (_startAddress <= _endAddress) &&
                                (_startAddress <= C_LAST_BLOCK) ? _startAddress : (byte)0;
 
                 endAddress = (_endAddress >= 0) &&
-                             (_endAddress >= _startAddress) &&
+                             (_endAddress >= startAddress) &&
                              (_endAddress <= C_LAST_BLOCK) ? _endAddress : C_LAST_BLOCK;
 
                 keyType = _keyType;
@@ -353,13 +355,15 @@ namespace CalroRia.UI.MFIC
                         }
                     }
 
-                    // The dialog is closed only on normal completion; if an exception is caught
-                    // below, the exception is logged and the dialog stays open.
+                    // If an exception is caught below, it is logged and shown, and the dialog is
+                    // closed there.
                     parent.WorkerDone();
                 }
                 catch (Exception x)
                 {
                     Log.Error(x.ToString());
+                    parent.WorkerDone();
+                    parent.UIThread(() => MessageBox.Show(parent, x.Message, "Exception", MessageBoxButtons.OK, MessageBoxIcon.Error));
                 }
             }
         }
@@ -393,6 +397,7 @@ namespace CalroRia.UI.MFIC
         {
             readCardMemory = new ReadMifareCardMemory(this);
             readCardMemory.ShowDialog();
+            readCardMemory.Dispose();
         }
 
         private void writeToCardButton_Click(object sender, EventArgs e)

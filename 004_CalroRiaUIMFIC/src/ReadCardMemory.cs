@@ -47,8 +47,10 @@ namespace CalroRia.UI.MFIC
                 int selectionLength;
                 selectionStart = startAddrHexTextBox.SelectionStart;
                 selectionLength = startAddrHexTextBox.SelectionLength;
+                int decSelectionStart = startAddrDecTextBox.SelectionStart;
+                int decSelectionLength = startAddrDecTextBox.SelectionLength;
                 
-                // Setting Text moves the caret to the start, so the hex box's caret and selection
+                // Setting Text moves the caret to the start, so each box's caret and selection
                 // are saved above and restored below. This keeps the one-digit overwrite selection
                 // that the key handlers set.
                 startAddrHexTextBox.Text = startAddress.ToString("X2");
@@ -56,6 +58,8 @@ namespace CalroRia.UI.MFIC
                 
                 startAddrHexTextBox.SelectionStart = selectionStart;
                 startAddrHexTextBox.SelectionLength = selectionLength;
+                startAddrDecTextBox.SelectionStart = decSelectionStart;
+                startAddrDecTextBox.SelectionLength = decSelectionLength;
 
                 // Once cleared, the next refresh leaves these boxes and their caret alone unless a
                 // handler or validateValues marks them changed again.
@@ -69,6 +73,8 @@ namespace CalroRia.UI.MFIC
                 int selectionLength;
                 selectionStart = endAddrHexTextBox.SelectionStart;
                 selectionLength = endAddrHexTextBox.SelectionLength;
+                int decSelectionStart = endAddrDecTextBox.SelectionStart;
+                int decSelectionLength = endAddrDecTextBox.SelectionLength;
 
 
                 endAddrHexTextBox.Text = endAddress.ToString("X2");
@@ -78,6 +84,8 @@ namespace CalroRia.UI.MFIC
 
                 endAddrHexTextBox.SelectionStart = selectionStart;
                 endAddrHexTextBox.SelectionLength = selectionLength;
+                endAddrDecTextBox.SelectionStart = decSelectionStart;
+                endAddrDecTextBox.SelectionLength = decSelectionLength;
             }
         }
 

@@ -52,12 +52,16 @@ namespace CalroRia.UI.MFIC
             {
                 int start = startAddrHexTextBox.SelectionStart;
                 int slen = startAddrHexTextBox.SelectionLength;
+                int decStart = startAddrDecTextBox.SelectionStart;
+                int decSlen = startAddrDecTextBox.SelectionLength;
 
                 startAddrHexTextBox.Text = startAddress.ToString("X2");
                 startAddrDecTextBox.Text = startAddress.ToString();
 
                 startAddrHexTextBox.SelectionStart = start;
                 startAddrHexTextBox.SelectionLength = slen;
+                startAddrDecTextBox.SelectionStart = decStart;
+                startAddrDecTextBox.SelectionLength = decSlen;
 
                 updateStartFields = false;
             }
@@ -66,6 +70,8 @@ namespace CalroRia.UI.MFIC
             {
                 int start = endAddrHexTextBox.SelectionStart;
                 int slen = endAddrHexTextBox.SelectionLength;
+                int decStart = endAddrDecTextBox.SelectionStart;
+                int decSlen = endAddrDecTextBox.SelectionLength;
 
                 endAddrHexTextBox.Text = endAddress.ToString("X2");
                 endAddrDecTextBox.Text = endAddress.ToString();
@@ -73,6 +79,8 @@ namespace CalroRia.UI.MFIC
 
                 endAddrHexTextBox.SelectionStart = start;
                 endAddrHexTextBox.SelectionLength = slen;
+                endAddrDecTextBox.SelectionStart = decStart;
+                endAddrDecTextBox.SelectionLength = decSlen;
             }
 
             if (updateKeyFields)

@@ -1104,11 +1104,11 @@ namespace CalroRia.UI.MFIC
         asciiTextBox.SelectionStart = (asciiTextBox.SelectionStart > 0) ? (asciiTextBox.SelectionStart-1) : 0;
         refreshView();
       }
-      else
+      else if (!char.IsControl( e.KeyChar ))
       {
         i = asciiTextBox.SelectionStart;
         
-        if ((i%1) == 1)
+        if ((i%2) == 1)
           i++;    // skip the space
         
         int index = Math.Min( ((i+1)/2), C_COUNT-1 );

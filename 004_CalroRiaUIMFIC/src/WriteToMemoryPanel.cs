@@ -546,10 +546,10 @@ namespace CalroRia.UI.MFIC
 					asciiTextBox.SelectionStart = ((asciiTextBox.SelectionStart > 0) ? asciiTextBox.SelectionStart - 1 : 0);
 					RefreshView();
 				}
-				else
+				else if (!char.IsControl(e.KeyChar))
 				{
 					int newSelectionStart = asciiTextBox.SelectionStart;
-					if (newSelectionStart % 1 == 1)
+					if (newSelectionStart % 2 == 1)
 					{
 						newSelectionStart++;
 					}
@@ -563,6 +563,7 @@ namespace CalroRia.UI.MFIC
 					}
 
 					Data[dataIndex] = (byte)e.KeyChar;
+					Modified = true;
 
 					newSelectionStart += 2;
 					asciiTextBox.SelectionStart = Math.Min(newSelectionStart, asciiTextBox.MaxLength - 1);
