@@ -68,6 +68,15 @@ namespace CalroRia.UI.QT
 			}
 		}
 
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && Program.Controller != null)
+			{
+				Program.Controller.Reader.StatusUpdateEvent -= MyStatusChangedEventHandler;
+			}
+			base.Dispose(disposing);
+		}
+
 		private Button TagTypeButton(string _name, string _text, Mode _mode, int _x)
 		{
 			Button button = new Button();

@@ -23,22 +23,22 @@ namespace CalroRia.UI.QT
 
       // Opens or creates the per-user key on every read, so a first run returns the default of
       // 1000 ms. The cast throws if the stored value is not a DWORD.
-      get { return (int)Registry.CurrentUser.CreateSubKey(C_USER_SUBKEY).GetValue("CommandTimeoutMillis", C_DEFAULT_COMMAND_TIMEOUT_MS); }
+      get { using (var key = Registry.CurrentUser.CreateSubKey(C_USER_SUBKEY)) return (int)key.GetValue("CommandTimeoutMillis", C_DEFAULT_COMMAND_TIMEOUT_MS); }
 
-      private set { Registry.CurrentUser.CreateSubKey(C_USER_SUBKEY).SetValue("CommandTimeoutMillis", value); }
+      private set { using (var key = Registry.CurrentUser.CreateSubKey(C_USER_SUBKEY)) key.SetValue("CommandTimeoutMillis", value); }
 
     }
 
     public string PortName
     {
 
-      get { return (string)Registry.CurrentUser.CreateSubKey(C_USER_SUBKEY).GetValue("PortName", "COM1"); }
+      get { using (var key = Registry.CurrentUser.CreateSubKey(C_USER_SUBKEY)) return (string)key.GetValue("PortName", "COM1"); }
 
       private set
       {
 
         // A null or empty port name is ignored, so the last stored name stays in effect.
-        if (!string.IsNullOrEmpty(value)) Registry.CurrentUser.CreateSubKey(C_USER_SUBKEY).SetValue("PortName", value);
+        if (!string.IsNullOrEmpty(value)) using (var key = Registry.CurrentUser.CreateSubKey(C_USER_SUBKEY)) key.SetValue("PortName", value);
 
       }
 

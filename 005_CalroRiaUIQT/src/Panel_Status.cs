@@ -65,6 +65,14 @@ namespace CalroRia.UI.QT
 				Program.Controller.Reader.StatusUpdateEvent += MyStatusChangedEventHandler;
 		}
 		
+		protected override void Dispose(bool disposing)
+		{
+			// The reader can outlive this panel, so its event must not keep calling a disposed one.
+			if (disposing && Program.Controller != null)
+				Program.Controller.Reader.StatusUpdateEvent -= MyStatusChangedEventHandler;
+			base.Dispose(disposing);
+		}
+		
 		private void StatusPanel_VisibleChanged(object sender, EventArgs e)
 		{
 			if (!DesignMode && Program.Controller != null)
