@@ -364,7 +364,7 @@ namespace CalroRia.Tests
             AppDomainSetup setup = new AppDomainSetup()
             {
                 ApplicationBase = AppDomain.CurrentDomain.BaseDirectory,
-                ConfigurationFile = Path.Combine(StandIn.Root, "004_CalroRiaUIMFIC", "App.config"),
+                ConfigurationFile = Path.Combine(StandIn.Root, "CalroRia.UI.MFIC", "App.config"),
             };
             AppDomain domain = AppDomain.CreateDomain("program", null, setup);
             domain.SetData("folder", folder);
