@@ -168,8 +168,7 @@ namespace CalroRia.Common
 		
 		private void MySerialPinChangedEventHandler(object sender, SerialPinChangedEventArgs e)
 		{
-			SerialPinChange eventType = e.EventType;
-			switch (eventType)
+			switch (e.EventType)
 			{
 				case SerialPinChange.CtsChanged:
 					if (IsCTS)

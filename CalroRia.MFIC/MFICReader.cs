@@ -96,7 +96,7 @@ namespace CalroRia.MFIC
         }
 
         #region reader specific commands
-        public Status CmdStatus()
+        public new Status CmdStatus()
         {
             Status ret = new Status();
             byte status = base.CmdStatus();
@@ -111,7 +111,7 @@ namespace CalroRia.MFIC
             return ret;
         }
 
-        public bool CmdProgram(byte location, byte value)
+        public new bool CmdProgram(byte location, byte value)
         {
             bool ret = false;
 
@@ -129,12 +129,8 @@ namespace CalroRia.MFIC
 
         public bool CmdReaderType(ReaderType _type)
         {
-            bool ret = false;
-
             // Writes the ReaderType value (0 for Mifare, 1 for Icode) to location 3.
-            ret = CmdProgram(3, (byte)_type);
-
-            return ret;
+            return CmdProgram(3, (byte)_type);
         }
 
         public byte[] CmdUIDRead()

@@ -57,13 +57,13 @@ namespace CalroRia.MFIC
             // 0x86 gives Valid, CardOK and RxOK.
             if((_status & 0x80) == 0x80)
             {
-                EEPROM_Error = ((_status & 0x01) == 0x00) ? false : true;
-                CardOK = ((_status & 0x02) == 0x00) ? false : true;
-                RxOK = ((_status & 0x04) == 0x00) ? false : true;
-                RS232_Error = ((_status & 0x08) == 0x00) ? false : true;
-                MF_Type = ((_status & 0x10) == 0x00) ? false : true;
-                UL_Type = ((_status & 0x20) == 0x00) ? false : true;
-                MFRC_Error = ((_status & 0x40) == 0x00) ? false : true;
+                EEPROM_Error = (_status & 0x01) != 0x00;
+                CardOK = (_status & 0x02) != 0x00;
+                RxOK = (_status & 0x04) != 0x00;
+                RS232_Error = (_status & 0x08) != 0x00;
+                MF_Type = (_status & 0x10) != 0x00;
+                UL_Type = (_status & 0x20) != 0x00;
+                MFRC_Error = (_status & 0x40) != 0x00;
                 Valid = true;
             }
             else

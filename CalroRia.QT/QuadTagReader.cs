@@ -134,10 +134,10 @@ namespace CalroRia.QT
         {
             // If the reply lacks both marker bits, the default invalid Status is returned.
             Status _status = new Status();
-            byte _my = base.CmdStatus();
-            if ((_my & 192) == 192)
+            byte _statusByte = base.CmdStatus();
+            if ((_statusByte & 192) == 192)
             {
-                _status = new Status(_my);
+                _status = new Status(_statusByte);
             }
 
             return _status;

@@ -36,12 +36,10 @@ namespace CalroRia.QT
             {
                 // 192 is 0xC0, the two marker bits SetValue requires, so GetValue and SetValue
                 // round-trip a valid status.
-                _status = (byte)192;
+                _status = 192;
                 _status |= (byte)(EEPROM_Error ? 1 : 0);
                 _status |= (byte)(TagOK ? 2 : 0);
-                // Adding here gives the same result as OR because bit 2 is still clear at this
-                // point.
-                _status += (byte)(RxOK ? 4 : 0);
+                _status |= (byte)(RxOK ? 4 : 0);
                 _status |= (byte)(RS232_Error ? 8 : 0);
                 _status |= (byte)(RelayEnabled ? 16 : 0);
                 _status |= (byte)(HTRC_AntennaFaultError ? 32 : 0);
@@ -60,12 +58,12 @@ namespace CalroRia.QT
             // cleared.
             if ((_status & 192) == 192)
             {
-                EEPROM_Error = ((_status & 1) == 0 ? false : true);
-                TagOK = ((_status & 2) == 0 ? false : true);
-                RxOK = ((_status & 4) == 0 ? false : true);
-                RS232_Error = ((_status & 8) == 0 ? false : true);
-                RelayEnabled = ((_status & 16) == 0 ? false : true);
-                HTRC_AntennaFaultError = ((_status & 32) == 0 ? false : true);
+                EEPROM_Error = (_status & 1) != 0;
+                TagOK = (_status & 2) != 0;
+                RxOK = (_status & 4) != 0;
+                RS232_Error = (_status & 8) != 0;
+                RelayEnabled = (_status & 16) != 0;
+                HTRC_AntennaFaultError = (_status & 32) != 0;
                 Valid = true;
             }
             else
