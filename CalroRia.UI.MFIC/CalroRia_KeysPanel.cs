@@ -192,15 +192,15 @@ namespace CalroRia.UI.MFIC
             byte value = 0;
             if (_c >= '0' && _c <= '9')
             {
-                value = (byte)((short)_c - (short)'0');
+                value = (byte)(_c - '0');
             }
             else if (_c >= 'A' && _c <= 'F')
             {
-                value = (byte)((short)10 + ((short)_c - (short)'A'));
+                value = (byte)(10 + (_c - 'A'));
             }
             else if (_c >= 'a' && _c <= 'f')
             {
-                value = (byte)((short)10 + ((short)_c - (short)'a'));
+                value = (byte)(10 + (_c - 'a'));
             }
             return value;
         }

@@ -6,8 +6,6 @@ using System;
 using System.Windows.Forms;
 using System.Diagnostics;
 
-using Action = System.Action;
-
 namespace CalroRia.UI.MFIC
 {
     public partial class Controller : Form
@@ -19,8 +17,8 @@ namespace CalroRia.UI.MFIC
         // ***********************************************************
         private const int C_DEFAULT_COMMAND_TIMEOUT_MS = 1000;
         /// <summary>
-        /// Kept as the default mode value; the shown methods never read it, only Reader.Mode is
-        /// compared against Mode.MIFARE.
+        /// Kept as the default mode value; nothing reads it, only Reader.Mode is compared against
+        /// Mode.MIFARE.
         /// </summary>
         private const Mode C_DEFAULT_MODE = Mode.MIFARE;
 

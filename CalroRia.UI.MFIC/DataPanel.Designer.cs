@@ -56,7 +56,7 @@ namespace CalroRia.UI.MFIC
             // 
             this.mifareTabPanel1.Location = new System.Drawing.Point(3, 3);
             this.mifareTabPanel1.Name = "mifareTabPanel1";
-            this.mifareTabPanel1.Parent1 = null;
+            this.mifareTabPanel1.ParentPanel = null;
             this.mifareTabPanel1.Size = new System.Drawing.Size(399, 485);
             this.mifareTabPanel1.Tab = CalroRia.MFIC.ViewMode.NONE;
             this.mifareTabPanel1.TabIndex = 9;

@@ -22,10 +22,10 @@ namespace CalroRia.UI.MFIC
         public DataPanel()
         {
             InitializeComponent();
-            // Parent1 is assigned after InitializeComponent, because the designer code sets
-            // mifareTabPanel1.Parent1 to null.
-            mifareTabPanel1.Parent1 = this;
-            icodeTabPanel1.Parent1 = this;
+            // ParentPanel is assigned after InitializeComponent, because the designer code sets
+            // mifareTabPanel1.ParentPanel to null.
+            mifareTabPanel1.ParentPanel = this;
+            icodeTabPanel1.ParentPanel = this;
 
         }
         #endregion

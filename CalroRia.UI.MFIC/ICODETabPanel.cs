@@ -23,7 +23,7 @@ namespace CalroRia.UI.MFIC
                 Tab = ViewMode.RWD_PARAMETERS;
         }
 
-        public DataPanel Parent1
+        public DataPanel ParentPanel
         {
             get { return parent; }
             set { parent = value; }
@@ -47,7 +47,7 @@ namespace CalroRia.UI.MFIC
                             parent.FireActiveTabEvent(tab);
                             break;
                         case ViewMode.CARD:
-                        case default(ViewMode):
+                        case ViewMode.NONE:
                             icodeTabControl.SelectTab(cardTabPage);
                             parent.FireActiveTabEvent(tab);
                             break;

@@ -111,10 +111,10 @@ namespace CalroRia.UI.MFIC
         {
             progress = new ReadCardProgress();
             ReadWorker worker = new ReadWorker(this, progress, _startAddress, _endAddress);
-            Thread T = new Thread(worker.DoWork);
-            T.Start();
+            Thread thread = new Thread(worker.DoWork);
+            thread.Start();
             progress.ShowDialog();
-            T.Join();
+            thread.Join();
             progress.Dispose();
         }
 
@@ -220,7 +220,7 @@ namespace CalroRia.UI.MFIC
                         // as a share of endAddress, e.g. block 13 of 26 gives 50.
                         if (endAddress == 0)
                         {
-                            parent.UpdateProgress(iter * 100 / 1);
+                            parent.UpdateProgress(iter * 100);
                         }
                         else
                         {

@@ -29,10 +29,10 @@ namespace CalroRia.UI.MFIC
                 Tab = ViewMode.RWD_PARAMETERS;
         }
 
-        /* Property:     Parent1
+        /* Property:     ParentPanel
          * Description:  Gets or sets this MifareTabPanel's parent DataPanel
          */
-        public DataPanel Parent1
+        public DataPanel ParentPanel
         {
             get { return parent; }
             set { parent = value; }
@@ -48,7 +48,7 @@ namespace CalroRia.UI.MFIC
             {
                 tab = value;
                 // With no parent set, only the stored value changes: the tab control is not moved
-                // and no event is fired, so Parent1 must be assigned before Tab has visible
+                // and no event is fired, so ParentPanel must be assigned before Tab has visible
                 // effect.
                 if (parent != null)
                 {
@@ -68,10 +68,7 @@ namespace CalroRia.UI.MFIC
                             mifareTabControl.SelectTab(rwdParamsTabPage);
                             parent.FireActiveTabEvent(tab);
                             break;
-                        // If default(ViewMode) equals one of the named cases above, this label
-                        // duplicates it and the code will not compile; it relies on the default
-                        // being a distinct value.
-                        case default(ViewMode):
+                        case ViewMode.NONE:
                             mifareTabControl.SelectTab(cardTabPage);
                             parent.FireActiveTabEvent(tab);
                             break;

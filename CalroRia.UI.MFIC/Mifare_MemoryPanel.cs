@@ -67,11 +67,7 @@ namespace CalroRia.UI.MFIC
 
         public byte[] readCard(byte _blockAddress, bool _keyType, byte _keyCodeNumber)
         {
-            byte[] ret = new byte[] { };
-
-            ret = Program.Controller.Reader.CmdCardBlockRead(_blockAddress, _keyType, _keyCodeNumber);
-
-            return ret;
+            return Program.Controller.Reader.CmdCardBlockRead(_blockAddress, _keyType, _keyCodeNumber);
         }
 
         public void writeCard(byte _block, bool _keyType, byte _keyCodeNumber, byte[] _data)
@@ -122,18 +118,18 @@ namespace CalroRia.UI.MFIC
 
             if (cardListView != null)
             {
-                int count;
-                int x;
+                int column;
+                int row;
 
                 // Each block spans four consecutive list rows, and the description column is index
                 // 3; for example, block 3 reads rows 12 to 15.
-                x = (int)_block * 4;
-                count = 3;
+                row = _block * 4;
+                column = 3;
 
-                s  = cardListView.Items[x++].SubItems[count].Text;
-                s += cardListView.Items[x++].SubItems[count].Text;
-                s += cardListView.Items[x++].SubItems[count].Text;
-                s += cardListView.Items[x++].SubItems[count].Text;
+                s  = cardListView.Items[row++].SubItems[column].Text;
+                s += cardListView.Items[row++].SubItems[column].Text;
+                s += cardListView.Items[row++].SubItems[column].Text;
+                s += cardListView.Items[row++].SubItems[column].Text;
             }
             else
             {
@@ -347,7 +343,7 @@ namespace CalroRia.UI.MFIC
                         // gives 49, and the last block gives 100.
                         if (endAddress == 0)
                         {
-                            parent.UpdateProgress(b * 100 / 1);
+                            parent.UpdateProgress(b * 100);
                         }
                         else
                         {

@@ -28,7 +28,7 @@ namespace CalroRia.UI.MFIC
 
             // Controller is also the main form; it must be set before Run because the panels reach
             // the reader through Program.Controller.
-            Application.Run((Form)Controller);
+            Application.Run(Controller);
 
             Log.Information("invoked");
         }

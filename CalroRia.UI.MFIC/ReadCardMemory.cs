@@ -216,7 +216,7 @@ namespace CalroRia.UI.MFIC
                     // With the caret on the second digit, only the low nibble is replaced: 0x10
                     // with 'B' gives 0x1B (27).
                     _address &= 0xf0;
-                    _address |= (byte)HexToByte(e.KeyChar);
+                    _address |= HexToByte(e.KeyChar);
                 }
 
                 // Move past the typed digit and select the next one so the following key
@@ -254,15 +254,15 @@ namespace CalroRia.UI.MFIC
                     // anything above 27.
                     if (pos > (arr.Length - 1))
                     {
-                        char[] arrPlusONE = new char[arr.Length + 1];
-                        Array.Copy(arr, 0, arrPlusONE, 0, arr.Length);
-                        arrPlusONE[arr.Length] = e.KeyChar;
-                        _address = (byte)Byte.Parse((new String(arrPlusONE)));
+                        char[] extended = new char[arr.Length + 1];
+                        Array.Copy(arr, 0, extended, 0, arr.Length);
+                        extended[arr.Length] = e.KeyChar;
+                        _address = Byte.Parse(new String(extended));
                     }
                     else
                     {
                         arr[pos] = e.KeyChar;
-                        _address = (byte)Byte.Parse((new String(arr)));
+                        _address = Byte.Parse(new String(arr));
                     }
 
                     pos++;

@@ -184,15 +184,15 @@ namespace CalroRia.UI.MFIC
             byte ret = 0;
             if ((_c >= '0') && (_c <= '9'))
             {
-                ret = (byte)((uint)_c - (uint)'0');
+                ret = (byte)(_c - '0');
             }
             else if ((_c >= 'A') && (_c <= 'F'))
             {
-                ret = (byte)(10 + ((uint)_c - (uint)'A'));
+                ret = (byte)(10 + (_c - 'A'));
             }
             else if ((_c >= 'a') && (_c <= 'f'))
             {
-                ret = (byte)(10 + ((uint)_c - (uint)'a'));
+                ret = (byte)(10 + (_c - 'a'));
             }
             return ret;
         }
@@ -251,12 +251,12 @@ namespace CalroRia.UI.MFIC
                 {
                     if (places > textChars.Length - 1)
                     {
-                        char[] toThree = new char[textChars.Length + 1];
-                        Array.Copy(textChars, toThree, textChars.Length);
-                        toThree[textChars.Length] = e.KeyChar;
+                        char[] extended = new char[textChars.Length + 1];
+                        Array.Copy(textChars, extended, textChars.Length);
+                        extended[textChars.Length] = e.KeyChar;
                         try
                         {
-                            _value = Byte.Parse(new string(toThree));
+                            _value = Byte.Parse(new string(extended));
                         }
                         catch (OverflowException)
                         {

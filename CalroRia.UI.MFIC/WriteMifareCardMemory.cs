@@ -61,12 +61,12 @@ namespace CalroRia.UI.MFIC
     {
       add
       {
-        dataReadChanged = (EventHandler)System.Delegate.Combine( dataReadChanged, value );
+        dataReadChanged += value;
       }
       
       remove
       {
-        dataReadChanged = (EventHandler)System.Delegate.Remove( dataReadChanged, value );
+        dataReadChanged -= value;
       }
     }
 
@@ -621,7 +621,7 @@ namespace CalroRia.UI.MFIC
         else if ( s == 1 )
         {
           _address &= 0xF0;
-          _address |= (byte)(HexToByte( e.KeyChar ));
+          _address |= HexToByte( e.KeyChar );
         }
         
         s += 1;

@@ -96,7 +96,7 @@ namespace CalroRia.UI.MFIC
                 byte[] response = Program.Controller.Reader.CmdLabelBlockWrite(Panel.Address, Panel.Data);
                 // Success needs exactly one reply byte equal to 0x86 or 0x87, since the mask
                 // ignores bit 0.
-                if (response.Length > 0 && response.Length == 1)
+                if (response.Length == 1)
                 {
                     byte b = response[0];
                     if ((b & 0xfe) == 0x86)
@@ -117,7 +117,6 @@ namespace CalroRia.UI.MFIC
         private void writeToMemoryPanel_Click_CloseButton(object sender, EventArgs e)
         {
             Close();
-            return;
         }
 
         private void writeToMemoryPanel_Click_WriteButton(object sender, EventArgs e)

@@ -299,10 +299,7 @@ namespace CalroRia.UI.MFIC
 		#region UpdateView()
 		public void UpdateView()
 		{
-			this.UIThread(new Action(() =>
-			{
-				RefreshView();
-			}));
+			this.UIThread(RefreshView);
 		}
 		#endregion
 

@@ -130,7 +130,7 @@ namespace CalroRia.UI.QT
 
       // The reader is only reconfigured when the dialog is confirmed with a different name, which
       // avoids reopening the same port.
-      if ((d == DialogResult.OK) && (!string.Equals((string)PortName, f.PortName)))
+      if ((d == DialogResult.OK) && (!string.Equals(PortName, f.PortName)))
       {
 
         PortName = f.PortName;

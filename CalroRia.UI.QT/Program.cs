@@ -25,7 +25,7 @@ namespace CalroRia.UI.QT
             // Set before Run: the panels reach the reader through Program.Controller.
             Controller = new Controller();
 
-            Application.Run((Form)Controller);
+            Application.Run(Controller);
 
             Log.Information("invoked");
         }
