@@ -14,7 +14,7 @@ namespace CalroRia.UI.MFIC
         private bool updateKeyFields = true;
         private bool updateDataFields = true;
         private byte keyNumber;
-        private byte[] data = new byte[6];
+        private byte[] data = new byte[C_COUNT];
         private bool formloaded;
         #endregion
 

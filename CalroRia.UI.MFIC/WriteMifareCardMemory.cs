@@ -717,7 +717,6 @@ namespace CalroRia.UI.MFIC
           refreshView();
         }
         e.Handled = true;
-        return;
       }
       else if ( e.KeyCode == Keys.Back )
       {
@@ -734,7 +733,6 @@ namespace CalroRia.UI.MFIC
           refreshView();
         }
         e.Handled = true;
-        return;
       }
     }
 
