@@ -2,7 +2,7 @@
 """Stand-in for the CalroRia serial RFID reader (a device: not part of the product, not rebuilt).
 
 Opens a pseudo-terminal, links it under the serial-port name it is given and answers the frames
-that 002's MFICReader and 003's QuadTagReader send, from its own memory, kept for its run: a reader
+that MFICReader and QuadTagReader send, from its own memory, kept for its run: a reader
 EEPROM, stored keys and one card, label or tag of each kind in its field.
 
     reader.py mfic|qt PORTNAME
@@ -21,7 +21,7 @@ RESET_MAGIC = b'U\xaa'
 
 
 class Reader:
-    """The commands every reader takes (001's Reader): status, message, program, factory reset."""
+    """The commands every reader takes (the base Reader): status, message, program, factory reset."""
 
     def common(self, f):
         cmd = bytes(f[:1])
