@@ -298,7 +298,7 @@ namespace CalroRia.UI.MFIC
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
             this.Name = "ReadMifareCardMemory";
             this.Text = "Read Card Memory";
-            this.Load += new System.EventHandler(this.ReadCardMemory_Load);
+            this.Load += new System.EventHandler(this.ReadMifareCardMemory_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

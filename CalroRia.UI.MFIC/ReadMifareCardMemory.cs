@@ -319,7 +319,7 @@ namespace CalroRia.UI.MFIC
             }
         }
 
-        private void ReadCardMemory_Load(object sender, EventArgs e)
+        private void ReadMifareCardMemory_Load(object sender, EventArgs e)
         {
             refreshView();
         }

@@ -421,7 +421,7 @@ namespace CalroRia.UI.MFIC
       this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
       this.Name = "WriteMifareCardMemory";
       this.Text = "Write Card Memory";
-      this.Load += new System.EventHandler( this.WriteCardMemory_Load );
+      this.Load += new System.EventHandler( this.WriteMifareCardMemory_Load );
       this.ResumeLayout( false );
       this.PerformLayout();
     }
@@ -454,7 +454,7 @@ namespace CalroRia.UI.MFIC
       
       // From here on, every change through the Block, KeyNumber or KeyType setters re-reads the
       // card and discards any unwritten edits in Data.
-      Data_Read_Changed += new EventHandler( writeToMemoryPanel_Data_Read_Changed );
+      Data_Read_Changed += new EventHandler( WriteMifareCardMemory_Data_Read_Changed );
     }
 
     private void FireDataReadChangedEvent()
@@ -772,7 +772,7 @@ namespace CalroRia.UI.MFIC
     /// <param name="e">
     /// Empty event arguments.
     /// </param>
-    private void WriteCardMemory_Load( object sender, EventArgs e )
+    private void WriteMifareCardMemory_Load( object sender, EventArgs e )
     {
       readData();
       refreshView();
@@ -1007,7 +1007,7 @@ namespace CalroRia.UI.MFIC
     /// <param name="e">
     /// Empty event arguments.
     /// </param>
-    private void writeToMemoryPanel_Data_Read_Changed( object sender, EventArgs e )
+    private void WriteMifareCardMemory_Data_Read_Changed( object sender, EventArgs e )
     {
       readData();
       
