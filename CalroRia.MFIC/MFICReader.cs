@@ -28,10 +28,10 @@ namespace CalroRia.MFIC
         private byte[] lastMifareUid;
         
         #region commands
-        private byte C_CMD_BLOCK_READ = 0x52;
-        private byte C_CMD_BLOCK_WRITE = 0x57;
-        private byte C_CMD_UID = 0x55;
-        private byte C_CMD_KEY_STORE = 0x4B;
+        private const byte C_CMD_BLOCK_READ = 0x52;
+        private const byte C_CMD_BLOCK_WRITE = 0x57;
+        private const byte C_CMD_UID = 0x55;
+        private const byte C_CMD_KEY_STORE = 0x4B;
         #endregion
 
         #region public properties

@@ -23,9 +23,9 @@ namespace CalroRia.QT
     {
         public Mode Mode { get; private set; }
 
-        private byte C_CMD_TAG_READ = (byte)'R';               //R(0x52) reads the tag and eye status          
-        private byte C_CMD_TAG_WRITE = (byte)'W';              //W(0x57) writes a data to Hitag user memory
-        private byte C_CMD_READER_TYPE = (byte)'v';            //v(0x76) Set reader type
+        private const byte C_CMD_TAG_READ = (byte)'R';               //R(0x52) reads the tag and eye status          
+        private const byte C_CMD_TAG_WRITE = (byte)'W';              //W(0x57) writes a data to Hitag user memory
+        private const byte C_CMD_READER_TYPE = (byte)'v';            //v(0x76) Set reader type
 
         public event StatusUpdateEventHandler StatusUpdateEvent;
 
